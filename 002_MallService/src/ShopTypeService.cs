@@ -1,0 +1,17 @@
+using Base.Service;
+using Mall.IService;
+using Mall.Model;
+using Utility;
+using Utility.ApplicationContext;
+using Utility.ResultModel;
+
+namespace Mall.Service
+{
+    public class ShopTypeService : BaseService<New_ShopType>, IShopTypeService
+    {
+        public ListResult<New_ShopType> GetPagingList(New_ShopType request, Pagination page)
+        {
+            return base.GetPagingList(page);
+        }
+    }
+}

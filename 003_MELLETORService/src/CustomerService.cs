@@ -1,0 +1,43 @@
+using CRM.ORM;
+using CRM.Utility;
+using System;
+using MELLETOR.IService;
+using MELLETOR.Model;
+using RENNOFEN.Model;
+
+namespace MELLETOR.Service
+{
+    /// <summary>
+    /// Pages New_Customer rows and builds customer feedback entries.
+    /// </summary>
+    public class CustomerService : CRMRepository<New_Customer>, ICustomerService
+    {
+        
+        public ResultModel.ListResult<New_Customer> GetPagingList(New_Customer request, Pagination page)
+        {
+            return base.GetPagingList(page);
+        }
+
+        /// <summary>
+        /// 新增用户反馈
+        /// </summary>
+        public ResultModel.ItemResult<int> createCustomer(string Name, 
+            string Phone, string Age, string Address)
+        {
+            // The result starts empty and is returned as it is, so callers get its default values.
+            ResultModel.ItemResult<int> ReturnResult = new ResultModel.ItemResult<int>();
+            try
+            {
+                New_Customer data = new New_Customer();
+                data.Name = Name;
+            }
+            catch (Exception)
+            {
+
+                // A bare throw rethrows the exception with its original stack trace.
+                throw;
+            }
+            return ReturnResult;
+        }
+    }
+}
