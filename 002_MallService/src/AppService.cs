@@ -4,7 +4,7 @@ using Mall.Model;
 using ORM;
 using System.Threading.Tasks;
 using Utility;
-using Utility.ApplicationContext;
+using static Utility.ApplicationContext;
 using Utility.ResultModel;
 
 namespace Mall.Service

@@ -3,7 +3,7 @@ using Mall.IService;
 using Mall.Model;
 using System.Threading.Tasks;
 using Utility;
-using Utility.ApplicationContext;
+using static Utility.ApplicationContext;
 using Utility.ResultModel;
 
 namespace Mall.Service
@@ -127,7 +127,7 @@ namespace Mall.Service
                     {
                         model.CreateTime = System.DateTime.Now;
                         model.UpdateTime = System.DateTime.Now;
-                        result.Data = System.Convert.ToInt32(Insert<New_Store>(model));
+                        result.Data = Insert<New_Store>(model).Data;
                     }
                     else
                     {

@@ -2,7 +2,7 @@ using Base.Service;
 using Mall.IService;
 using Mall.Model;
 using Utility;
-using Utility.ApplicationContext;
+using static Utility.ApplicationContext;
 using Utility.ResultModel;
 
 namespace Mall.Service

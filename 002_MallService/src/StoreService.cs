@@ -11,6 +11,7 @@ using PetaPoco;
 using Utility.ResultModel;
 using Utility;
 using Mall.Model.Customize;
+using Mall.Model.Enum;
 using Base.Model;
 
 
@@ -71,7 +72,7 @@ namespace Mall.Service
                 {
                    // Approval also sets Enable=1, which is what lets the store appear in the
                    // visible-store search.
-                   db.Execute("UPDATE New_Store SET AuditStatus=@0,Enable=1 WHERE ID=@1", (int)Store_AuditStatus_Enum.AuditSuccess, id);
+                   db.Execute("UPDATE New_Store SET AuditStatus=@0,Enable=1 WHERE ID=@1", (int)AuditStatusEnum.审核通过, id);
                 }
 
                 // Success is reported even when no row has the given id, because the affected row
@@ -102,7 +103,7 @@ namespace Mall.Service
                     using (DBDatabase db = this.CreateDao())
                     {
                         // Rejection changes only the status and leaves Enable as it was.
-                        db.Execute("UPDATE New_Store SET AuditStatus=@0 WHERE ID=@1", Store_AuditStatus_Enum.AuditFail, id);
+                        db.Execute("UPDATE New_Store SET AuditStatus=@0 WHERE ID=@1", AuditStatusEnum.未通过, id);
 
                     }
 
@@ -225,7 +226,7 @@ namespace Mall.Service
                 DBDatabase db = this.CreateDao();
                 var result = new ItemResult<StoreView>();
                 //商铺基础信息
-                result.Data = db.First<StoreView>("SELECT * FROM New_Store WHERE ID=@0", id);
+                result.Data = db.FirstOrDefault<StoreView>("SELECT * FROM New_Store WHERE ID=@0", id);
 
 
                 Sql sql = new Sql($@"SELECT PS.Name as Text,PST.Name,PST.Color 

@@ -30,7 +30,7 @@ namespace Mall.Service
                 // into Success false.
                 userCoupon.Data.Status = 1;
                 // The whole record fetched by Get is written back, not just the Status field.
-                Update(userCoupon);
+                Update(userCoupon.Data);
 
                 result.Success = true;
             }

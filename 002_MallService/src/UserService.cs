@@ -110,6 +110,9 @@ namespace Mall.Service
                     New_User newUser = new New_User()
                     {
                         Name = user.Phone,
+                        LoginAccount = user.LoginAccount,
+                        LoginPassword = user.LoginPassword,
+                        Phone = user.Phone,
                         CreateTime = DateTime.Now,
                         UpdateTime = DateTime.Now
                     };
@@ -177,11 +180,11 @@ namespace Mall.Service
                     userCoupon.UpdateTime = DateTime.Now;
                     if (userCoupon.ID == 0)
                     {
-                        result.Data = Convert.ToInt32(Insert(userCoupon));
+                        result.Data = Insert(userCoupon).Data;
                     }
                     else
                     {
-                        result.Data = Convert.ToInt32(Update(userCoupon));
+                        result.Data = Update(userCoupon).Data;
                     }
                     result.Message = "新增成功";
                     result.Success = true;
@@ -276,7 +279,7 @@ namespace Mall.Service
                     userAddress.UpdateTime = DateTime.Now;
                     if (userAddress.ID == 0)
                     {
-                        result.Data = Convert.ToInt32(Insert(userAddress));
+                        result.Data = Insert(userAddress).Data;
                         result.Message = "新增成功";
                         result.Success = true;
                     }
@@ -384,11 +387,11 @@ namespace Mall.Service
                     shoppingCart.UpdateTime = DateTime.Now;
                     if (shoppingCart.ID == 0)
                     {
-                        result.Data = Convert.ToInt32(Insert(shoppingCart));
+                        result.Data = Insert(shoppingCart).Data;
                     }
                     else
                     {
-                        result.Data = Convert.ToInt32(Update(shoppingCart));
+                        result.Data = Update(shoppingCart).Data;
                     }
                     result.Message = "新增成功";
                     result.Success = true;
@@ -463,11 +466,11 @@ namespace Mall.Service
                     goodsCollection.UpdateTime = DateTime.Now;
                     if (goodsCollection.ID == 0)
                     {
-                        result.Data = Convert.ToInt32(Insert(goodsCollection));
+                        result.Data = Insert(goodsCollection).Data;
                     }
                     else
                     {
-                        result.Data = Convert.ToInt32(Update(goodsCollection));
+                        result.Data = Update(goodsCollection).Data;
                     }
                     result.Message = "收藏成功";
                     result.Success = true;
@@ -533,11 +536,11 @@ namespace Mall.Service
                     storeCollection.UpdateTime = DateTime.Now;
                     if (storeCollection.ID == 0)
                     {
-                        result.Data = Convert.ToInt32(Insert(storeCollection));
+                        result.Data = Insert(storeCollection).Data;
                     }
                     else
                     {
-                        result.Data = Convert.ToInt32(Update(storeCollection));
+                        result.Data = Update(storeCollection).Data;
                     }
                     result.Message = " 收藏店铺成功";
                     result.Success = true;

@@ -24,12 +24,17 @@ namespace MELLETOR.Service
         public ResultModel.ItemResult<int> createCustomer(string Name, 
             string Phone, string Age, string Address)
         {
-            // The result starts empty and is returned as it is, so callers get its default values.
             ResultModel.ItemResult<int> ReturnResult = new ResultModel.ItemResult<int>();
             try
             {
                 New_Customer data = new New_Customer();
+                data.CreateTime = System.DateTime.Now;
+                data.UpdateTime = System.DateTime.Now;
                 data.Name = Name;
+                data.Phone = Phone;
+                data.Age = Age;
+                data.Address = Address;
+                ReturnResult = base.Insert(data);
             }
             catch (Exception)
             {

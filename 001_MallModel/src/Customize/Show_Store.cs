@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using Utility;
-using Utility.Extension;
 
 namespace Mall.Model.Customize
 {
