@@ -48,7 +48,7 @@ namespace PetaPoco
 
         public object[] Arguments => args.ToArray();
 
-        public Sql Append(string sql, params object[] fragmentArgs)
+        private Sql Append(string sql, params object[] fragmentArgs)
         {
             parts.Add(Regex.Replace(sql, @"(?<!@)@(\d+)", m => Bind(fragmentArgs[int.Parse(m.Groups[1].Value)])));
             lastWasWhere = false;
@@ -126,8 +126,6 @@ namespace PetaPoco
         });
 
         public List<T> Fetch<T>(string sql, params object[] args) => Fetch<T>(new Sql(sql, args));
-
-        public T First<T>(string sql, params object[] args) => Fetch<T>(sql, args).First();
 
         public T FirstOrDefault<T>(Sql sql) => Fetch<T>(sql).FirstOrDefault();
 
