@@ -146,7 +146,14 @@ namespace WebApi.Service
         /// </returns>
         public static int checkExist(string company_name,string mobile)
         {
-            return 0;
+            using (var db = new ORM.DBDatabase())
+            {
+                if (db.ExecuteScalar<int>("SELECT COUNT(1) FROM m_basic WHERE company_name=@0", company_name) > 0)
+                {
+                    return 1;
+                }
+                return db.ExecuteScalar<int>("SELECT COUNT(1) FROM m_basic WHERE mobile=@0", mobile) > 0 ? 2 : 0;
+            }
         }
 
         #endregion

@@ -1,0 +1,1 @@
+<%@ Application Codebehind="src/WebApi/Global.asax.cs" Inherits="WebApi.WebApiApplication" Language="C#" %>
