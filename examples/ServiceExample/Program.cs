@@ -1,5 +1,4 @@
 using System;
-using System.Data.Common;
 using System.IO;
 using Mall.IService;
 using Mall.Model;
@@ -20,13 +19,9 @@ namespace ServiceExample
         public static void Main(string[] args)
         {
             File.Delete("example.sqlite");
-            using (var connection = DbProviderFactories.GetFactory("SqlServerStandIn").CreateConnection())
-            using (var command = connection.CreateCommand())
+            using (var db = new PetaPoco.Database("Mall"))
             {
-                connection.ConnectionString = "Data Source=example.sqlite";
-                connection.Open();
-                command.CommandText = File.ReadAllText(args[0]);
-                command.ExecuteNonQuery();
+                db.Execute(File.ReadAllText(args[0]));
             }
 
             IUserService users = new UserService();

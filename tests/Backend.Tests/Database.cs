@@ -1,5 +1,4 @@
 using System;
-using System.Data.Common;
 using System.IO;
 using Xunit;
 
@@ -32,22 +31,9 @@ namespace Backend.Tests
 
         public static void Execute(string sql, params object[] args)
         {
-            using (var connection = DbProviderFactories.GetFactory("SqlServerStandIn").CreateConnection())
+            using (var db = new PetaPoco.Database("Mall"))
             {
-                connection.ConnectionString = "Data Source=backend-tests.sqlite";
-                connection.Open();
-                using (var command = connection.CreateCommand())
-                {
-                    command.CommandText = sql;
-                    for (int i = 0; i < args.Length; i++)
-                    {
-                        var parameter = command.CreateParameter();
-                        parameter.ParameterName = "@" + i;
-                        parameter.Value = args[i];
-                        command.Parameters.Add(parameter);
-                    }
-                    command.ExecuteNonQuery();
-                }
+                db.Execute(sql, args);
             }
         }
     }
