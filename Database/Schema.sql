@@ -94,7 +94,7 @@ CREATE TABLE [New_Dishes] (
     [Status] INT,
     [Enable] BIT,
     [Description] NVARCHAR(500),
-    [Rating] BIT,
+    [Rating] DECIMAL(18,2),
     [Info] NVARCHAR(500)
 );
 CREATE TABLE [New_DishesType] (

@@ -109,7 +109,7 @@ namespace Mall.Model
         /// 评分
         /// </summary>
         [System.Runtime.Serialization.DataMember]
-        public bool Rating { get; set; }
+        public decimal Rating { get; set; }
         #endregion
         #region 菜品详情内容
         /// <summary>

@@ -93,6 +93,7 @@ namespace Mall.Model
         /// <summary>
         /// 营业时间类型
         /// </summary>
+        [DataMember]
         public int BusinessHoursType { get; set; }
 
         /// <summary>

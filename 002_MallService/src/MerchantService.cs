@@ -244,11 +244,10 @@ namespace Mall.Service
                         data.OpeningBankCityID = model.OpeningBankCityID;
                         data.OpeningBankProvinceID = model.OpeningBankProvinceID;
                         data.NameOfAccountHolder = model.NameOfAccountHolder;
-                        Update<New_Store>(data);
+                        result.Success = Update<New_Store>(data).Success;
 
                     result.Data = model.ID;
-                    result.Success = true;
-                    result.Message = "信息提交成功";
+                    result.Message = result.Success ? "信息提交成功" : "信息提交失败";
                 }
                 catch (System.Exception e)
                 {
@@ -273,10 +272,9 @@ namespace Mall.Service
                     data.LegalIdentityCard = model.LegalIdentityCard;
                     data.BankReservedMobileNumber = model.BankReservedMobileNumber;
                     data.AuditStatus = 2;
-                    Update<New_Store>(data);
+                    result.Success = Update<New_Store>(data).Success;
                     result.Data = model.ID;
-                    result.Success = true;
-                    result.Message = "信息提交成功";
+                    result.Message = result.Success ? "信息提交成功" : "信息提交失败";
                 }
                 catch (System.Exception e)
                 {

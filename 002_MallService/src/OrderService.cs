@@ -91,7 +91,7 @@ namespace Mall.Service
             {
                 ListResult<New_Order> result = new ListResult<New_Order>();
 
-                DBDatabase db = this.CreateDao();
+                using DBDatabase db = this.CreateDao();
                 try
                 {
                     Sql sql = new Sql("SELECT * FROM New_Order");

@@ -39,6 +39,11 @@ namespace Mall.Service
                         ids.Add(id);
                     }
                 }
+                // No id gives no product; SQL Server rejects an empty IN list.
+                if (ids.Count == 0)
+                {
+                    return new List<New_Product>();
+                }
                 // The id list is passed as one argument and PetaPoco expands it into the IN list.
                 sql.Where("ID IN(@0)", ids);
 

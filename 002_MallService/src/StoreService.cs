@@ -133,15 +133,15 @@ namespace Mall.Service
             return await Task.Run(() =>
             {
                 ListResult<Show_Store> result = new ListResult<Show_Store>();
-                DBDatabase db = this.CreateDao();
+                using DBDatabase db = this.CreateDao();
                 List<object> args = new List<object>();
-                string sql = $@"SELECT isnull(5,(select avg(SumScore) from New_Evaluation where StoreID=ID)) as EvaluationScore,
-                                                       isnull(0,(select avg(Number) from New_OrderDetail where DATEPART(m,[createtime])=DATENAME(m,GETDATE()) and DATEPART(YYYY,[createtime])=DATENAME(YYYY,GETDATE()) and StoreID=ID)) AS MonthlySale,
+                string sql = $@"SELECT isnull((select avg(SumScore) from New_Evaluation where StoreID=New_Store.ID),5) as EvaluationScore,
+                                                       isnull((select sum(Number) from New_OrderDetail where DATEPART(m,[createtime])=DATEPART(m,GETDATE()) and DATEPART(YYYY,[createtime])=DATEPART(YYYY,GETDATE()) and StoreID=New_Store.ID),0) AS MonthlySale,
                                                        * FROM New_Store where New_Store.Enable=1";
                 if (searchStore.IsSearchGoods)
                 {
-                    sql= $@"SELECT isnull(5,(select avg(SumScore) from New_Evaluation where StoreID=ID)) as EvaluationScore,
-                                                       isnull(0,(select avg(Number) from New_OrderDetail where DATEPART(m,[createtime])=DATENAME(m,GETDATE()) and DATEPART(YYYY,[createtime])=DATENAME(YYYY,GETDATE()) and StoreID=ID)) AS MonthlySale,
+                    sql= $@"SELECT isnull((select avg(SumScore) from New_Evaluation where StoreID=New_Store.ID),5) as EvaluationScore,
+                                                       isnull((select sum(Number) from New_OrderDetail where DATEPART(m,[createtime])=DATEPART(m,GETDATE()) and DATEPART(YYYY,[createtime])=DATEPART(YYYY,GETDATE()) and StoreID=New_Store.ID),0) AS MonthlySale,
                                                        New_Store.Name,New_Store.DeliveryMinimumAmount,New_Store.GroupBuyMinimumAmount,New_Dishes.Name,New_Dishes.CoverImg,New_Dishes.Awesome,New_Dishes.MonthlySale,New_Dishes.OriginalPrice,New_Dishes.Price,New_Dishes.Discount
                                                        FROM New_Store left join  New_Dishes on New_Dishes.StoreID=New_Store.ID where New_Store.Enable=1";
                 }
@@ -151,9 +151,9 @@ namespace Mall.Service
                     // @0, @1, @2 stay aligned with args whatever subset of filters is set.
                     int titleIndex = args.Count;
                     args.Add($"%{searchStore.SearchTitle}%");
-                    // This clause names New_Dishes, which is joined only when IsSearchGoods is
-                    // true.
-                    sql += $"and (New_Dishes.Name like @{titleIndex} or New_Store.Name like @{titleIndex})";
+                    // New_Dishes is joined only when IsSearchGoods is true, so the dish name is
+                    // matched only then.
+                    sql += searchStore.IsSearchGoods ? $" and (New_Dishes.Name like @{titleIndex} or New_Store.Name like @{titleIndex})" : $" and New_Store.Name like @{titleIndex}";
                 }
 
                 if (!string.IsNullOrEmpty(searchStore.Name))
@@ -179,18 +179,18 @@ namespace Mall.Service
                 }
                 // Column and direction are spliced into ORDER BY, not bound, so only an
                 // identifier-shaped name and asc/desc get through; anything else falls back to
-                // CreateTime asc.
+                // New_Store.CreateTime asc.
                 if (string.IsNullOrEmpty(searchStore.SortFileName) || !Regex.IsMatch(searchStore.SortFileName, @"^[A-Za-z_][A-Za-z0-9_\.]*$"))
                 {
-                    searchStore.SortFileName = "CreateTime";
+                    searchStore.SortFileName = "New_Store.CreateTime";
                 }
                 if (string.IsNullOrEmpty(searchStore.SortType) || !(string.Equals(searchStore.SortType, "asc", StringComparison.OrdinalIgnoreCase) || string.Equals(searchStore.SortType, "desc", StringComparison.OrdinalIgnoreCase)))
                 {
                     searchStore.SortType = "asc";
                 }
                 // Skip is (Page - 1) * PageSize, computed by the server: page 3 with size 20 skips
-                // 40 rows. Id after the chosen column keeps the order stable across pages.
-                sql += $" order by {searchStore.SortFileName} {searchStore.SortType},Id offset {page.Page - 1} * {page.PageSize} row fetch next {page.PageSize} row only";
+                // 40 rows. The store's ID after the chosen column keeps the order stable across pages.
+                sql += $" order by {searchStore.SortFileName} {searchStore.SortType},New_Store.ID offset {page.Page - 1} * {page.PageSize} row fetch next {page.PageSize} row only";
                 Sql query = new Sql(sql, args.ToArray());
                 var stores=db.Fetch<Show_Store>(query);
                 // Offers are loaded with one query per store on the page, so a page of 20 stores
@@ -223,7 +223,7 @@ namespace Mall.Service
         {
             return await Task.Run(() =>
             {
-                DBDatabase db = this.CreateDao();
+                using DBDatabase db = this.CreateDao();
                 var result = new ItemResult<StoreView>();
                 //商铺基础信息
                 result.Data = db.FirstOrDefault<StoreView>("SELECT * FROM New_Store WHERE ID=@0", id);
@@ -260,7 +260,7 @@ namespace Mall.Service
         {
             return await Task.Run(() =>
             {
-                DBDatabase db = this.CreateDao();
+                using DBDatabase db = this.CreateDao();
                 ListResult<DishesTypeView> result = new ListResult<DishesTypeView>();
                 // Only enabled types are listed; dishes under a disabled type end up in no group.
                 List<DishesTypeView> DishesTypeList = db.Fetch<DishesTypeView>("SELECT ID,Name,[Type] FROM New_DishesType WHERE Enable=1 AND StoreID=@0", id);

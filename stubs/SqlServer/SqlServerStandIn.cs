@@ -49,6 +49,8 @@ namespace SqlServerStandIn
         /// <summary>Rewrites the T-SQL that the project uses into SQLite's dialect.</summary>
         public static string Translate(string sql)
         {
+            // SQL Server rejects an empty IN list, which SQLite would take.
+            if (Regex.IsMatch(sql, @"\bIN\s*\(\s*\)", RegexOptions.IgnoreCase)) throw new SqliteException("Incorrect syntax near ')'.");
             sql = Regex.Replace(sql, @"\bisnull\s*\(", "ifnull(", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @"\bINT\s+IDENTITY\s*\(\s*1\s*,\s*1\s*\)", "INTEGER", RegexOptions.IgnoreCase);

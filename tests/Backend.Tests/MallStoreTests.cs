@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using Mall.IService;
 using Mall.Model;
 using Mall.Model.Customize;
@@ -38,7 +40,7 @@ namespace Backend.Tests
         public void StoreIsOnboardedStepByStep()
         {
             int id = NewStore("Onboard", 50);
-            Database.Execute("UPDATE New_Store SET Type=3 WHERE ID=@0", id);
+            Database.Execute("UPDATE New_Store SET Type=3, BusinessHoursType=2 WHERE ID=@0", id);
             var resubmit = merchants.SubmitStoreBaseInfo(new New_Store { ID = id, Name = "Onboarded", MerchantID = 50, Address = "Main St", BusinessCategoryTwoID = 4 }).Result;
             Assert.True(resubmit.Success);
             merchants.SubmitStoreAccountBaseInfo(new New_Store { ID = id, BankCardNumber = "6222", NameOfAccountHolder = "Bob" }).Wait();
@@ -47,6 +49,11 @@ namespace Backend.Tests
             var store = stores.GetAsync(id).Result.Data;
             Assert.Equal(("Onboarded", "Main St", 4, 0), (store.Name, store.Address, store.BusinessCategoryTwoID, store.Type));
             Assert.Equal(("6222", "Bob", "ID1", 2), (store.BankCardNumber, store.LegalName, store.LegalIdentityCard, store.AuditStatus));
+            var contract = new DataContractSerializer(typeof(New_Store));
+            var stream = new MemoryStream();
+            contract.WriteObject(stream, store);
+            stream.Position = 0;
+            Assert.Equal(2, ((New_Store)contract.ReadObject(stream)).BusinessHoursType);
 
             Assert.Equal("网络异常", merchants.SubmitStoreQualification(new New_StoreBusinessLicense { StoreID = id }, new New_StoreLegal { StoreID = id }, null).Result.Message);
             Assert.Null(new StoreBusinessLicenseService().GetAsync(id).Result.Data);
@@ -81,6 +88,9 @@ namespace Backend.Tests
             Database.Execute("UPDATE New_Store SET BusinessCategoryThreeID=9, Type=2 WHERE ID IN (@0, @1)", a, c);
             Database.Execute("INSERT INTO New_PreferentialStrategyType (ID, Title, Color) VALUES (1, '满减', '255')");
             Database.Execute("INSERT INTO New_PreferentialStrategy (Name, StoreID, PreferentialStrategyType, Enable) VALUES ('满20减5', @0, 1, 1), ('off', @0, 1, 0)", a);
+            Database.Execute("INSERT INTO New_Evaluation (StoreID, SumScore) VALUES (@0, 4)", a);
+            Database.Execute("INSERT INTO New_OrderDetail (StoreID, Number, CreateTime) VALUES (@0, 2, @1), (@0, 4, @1), (@0, 9, @2)", a, System.DateTime.Now, System.DateTime.Now.AddYears(-1));
+            Database.Execute("INSERT INTO New_Dishes (Name, StoreID) VALUES ('Browse noodles', @0)", b);
 
             var all = stores.GetPagingListAsync(new SearchStore { Name = "Browse", Type = -1, SortFileName = "Name", SortType = "desc" }, new Pagination { Page = 1, PageSize = 10 }).Result.Data;
             Assert.Equal(new[] { "Browse C", "Browse B", "Browse A" }, all.Select(s => s.Name));
@@ -89,6 +99,9 @@ namespace Backend.Tests
             Assert.Equal(("Browse C", 5m, "5.0", 0), (store.Name, store.EvaluationScore, store.ShowEvaluationScore, store.MonthlySale));
             var offer = stores.GetPagingListAsync(new SearchStore { Name = "Browse A", Type = -1 }, new Pagination()).Result.Data.Single().ShowPreferentialStrategyList.Single();
             Assert.Equal(("满20减5", "满减", "255"), (offer.Name, offer.TypeTitle, offer.TypeColor));
+            var scored = stores.GetPagingListAsync(new SearchStore { SearchTitle = "Browse A", Type = -1 }, new Pagination()).Result.Data.Single();
+            Assert.Equal((4m, "4.0", 6), (scored.EvaluationScore, scored.ShowEvaluationScore, scored.MonthlySale));
+            Assert.Single(stores.GetPagingListAsync(new SearchStore { IsSearchGoods = true, SearchTitle = "noodles", Type = -1 }, new Pagination()).Result.Data);
 
             var view = stores.GetModelAsync(a).Result.Data;
             Assert.Equal(("Browse A", "满20减5", 255), (view.Name, view.PreferentialStrategyList[0].Text, view.PreferentialStrategyList[0].Color));
@@ -99,14 +112,15 @@ namespace Backend.Tests
         public void DishesAreListedByType()
         {
             Database.Execute("INSERT INTO New_DishesType (ID, Name, StoreID, Enable) VALUES (801, 'Soup', 80, 1), (802, 'Empty', 80, 1), (803, 'Off', 80, 0)");
-            Database.Execute("INSERT INTO New_Dishes (Name, StoreID, DishesTypeID, MonthlySale, CoverImg) VALUES ('Tomato', 80, 801, 12, 33), ('Hidden', 80, 803, 1, 0)");
+            Database.Execute("INSERT INTO New_Dishes (Name, StoreID, DishesTypeID, MonthlySale, CoverImg, Rating) VALUES ('Tomato', 80, 801, 12, 33, 4), ('Hidden', 80, 803, 1, 0, 4.5)");
             var types = stores.GetStoreDishesAsync(80).Result.Data;
             var food = types.Single().Foods.Single();
             Assert.Equal(("Soup", "Tomato", "12", "http://img.test/33"), (types[0].Name, food.Name, food.MonthlySale, food.CoverImgStr));
 
             IDishesService dishes = new DishesService();
             Assert.Equal(3, dishes.GetStoreDishesType(80).Result.Data.Count);
-            Assert.Equal("Hidden", dishes.GetStoreDishesTypeDishes(80, 803).Result.Data.Single().Name);
+            var hidden = dishes.GetStoreDishesTypeDishes(80, 803).Result.Data.Single();
+            Assert.Equal(("Hidden", 4.5m), (hidden.Name, hidden.Rating));
         }
 
         [Fact]
@@ -134,6 +148,7 @@ namespace Backend.Tests
             var adverts = ((IAdvertisementService)new AdvertisementService()).GetPagingListAsync(1, new Pagination { Page = 0, PageSize = 1 }).Result.Data;
             Assert.Equal(("a", "http://img.test/41"), (adverts.Single().Name, adverts.Single().ImageStr));
             Assert.Equal(new[] { "p3", "p7" }, ((IProductService)new ProductService()).GetSelected("3, x,7").Select(p => p.Name));
+            Assert.Empty(((IProductService)new ProductService()).GetSelected("x"));
         }
     }
 }
