@@ -572,6 +572,7 @@ CREATE TABLE [New_PageViews] (
     [CreateTime] DATETIME,
     [UpdateTime] DATETIME,
     [StateCode] INT,
+    [Ip] NVARCHAR(500),
     [Address] NVARCHAR(500),
     [Site] INT
 );
@@ -583,6 +584,7 @@ CREATE TABLE [New_Registration] (
     [StateCode] INT,
     [Mobile] NVARCHAR(500),
     [Field1] NVARCHAR(500),
+    [Age] NVARCHAR(500),
     [address] NVARCHAR(500),
     [SourceSite] NVARCHAR(500)
 );

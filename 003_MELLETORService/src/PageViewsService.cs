@@ -35,7 +35,7 @@ namespace MELLETOR.Service
                 PetaPoco.Sql sql = new PetaPoco.Sql();
                 // datediff in days against GETDATE() is 0 only for rows stamped on the current
                 // server date, so the window resets at the database server's midnight.
-                sql.Select("*").From("New_PageViews").Where("Address=@0 and datediff(dd,CreateTime,GETDATE())=0",Ip);
+                sql.Select("*").From("New_PageViews").Where("Ip=@0 and Address=@1 and datediff(dd,CreateTime,GETDATE())=0",Ip,Address);
 
                 // No match yields an empty list, not null, so callers can test Count.
                 List<New_PageViews> model = base.GetList<New_PageViews>(sql);

@@ -40,7 +40,7 @@ namespace MELLETOR.Service
                 data.UpdateTime = System.DateTime.Now;
                 data.Name = Name;
                 data.Mobile = Phone;
-                data.Field1 = Age;
+                data.Age = Age;
                 data.address = Address;
                 data.SourceSite = SourceSite;
                 data.Field1 = Field1;

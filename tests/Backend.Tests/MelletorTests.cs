@@ -18,7 +18,7 @@ namespace Backend.Tests
             Assert.True(registrations.createCustomer("Ann", "2026-01-02 03:04:05", "13700000001", "30", "Road", "site-a", "f1").Success);
             Assert.True(registrations.createCustomer("Ann B", "", "13700000001", "31", "Road 2", "site-b", "f2").Success);
             var row = registrations.GetPagingList(null, new Pagination()).List.Single(r => r.Mobile == "13700000001");
-            Assert.Equal(("Ann B", "site-b", "f2", "Road 2"), (row.Name, row.SourceSite, row.Field1, row.address));
+            Assert.Equal(("Ann B", "site-b", "f2", "31", "Road 2"), (row.Name, row.SourceSite, row.Field1, row.Age, row.address));
             Assert.Equal(DateTime.Today, row.CreateTime.Date);
             Assert.Throws<FormatException>(() => registrations.createCustomer("Cy", "not a date", "13700000002", "", "", "", ""));
             Assert.True(registrations.createCustomer("Dee", "2026-01-02 03:04:05", "13700000003", "", "", "", "").Success);
@@ -37,10 +37,10 @@ namespace Backend.Tests
         [Fact]
         public void PageViewsAreReadForTodayAndBySite()
         {
-            Database.Execute("INSERT INTO New_PageViews (Address, Site, CreateTime) VALUES ('127.0.0.2', 1, @0), ('127.0.0.2', 1, @1), ('127.0.0.3', 2, @0)", DateTime.Now, DateTime.Now.AddDays(-1));
+            Database.Execute("INSERT INTO New_PageViews (Ip, Address, Site, CreateTime) VALUES ('127.0.0.2', '/a', 1, @0), ('127.0.0.2', '/a', 1, @1), ('127.0.0.2', '/b', 1, @0), ('127.0.0.3', '/a', 2, @0)", DateTime.Now, DateTime.Now.AddDays(-1));
             IPageViewsService pageViews = new PageViewsService();
-            Assert.Equal(DateTime.Today, pageViews.GetPagingList("127.0.0.2", "").List.Single().CreateTime.Date);
-            Assert.Equal(2, pageViews.SelectSitReadCount(1).List.Count);
+            Assert.Equal(DateTime.Today, pageViews.GetPagingList("127.0.0.2", "/a").List.Single().CreateTime.Date);
+            Assert.Equal(3, pageViews.SelectSitReadCount(1).List.Count);
         }
 
         [Fact]

@@ -30,10 +30,12 @@ namespace MELLETOR.Model
     }
 
     /// <summary>
-    /// 页面浏览，Address 为访问者 IP
+    /// 页面浏览：访问者 IP、所看页面的地址
     /// </summary>
     public class New_PageViews : BaseModel
     {
+        public string Ip { get; set; }
+
         public string Address { get; set; }
 
         public int Site { get; set; }
@@ -52,6 +54,8 @@ namespace MELLETOR.Model
         public string Mobile { get; set; }
 
         public string Field1 { get; set; }
+
+        public string Age { get; set; }
 
         public string address { get; set; }
 
