@@ -89,7 +89,7 @@ namespace Backend.Tests
             (string)XDocument.Load(Path.Combine(App, "Web.config")).Descendants("add").Single(a => (string)a.Attribute("key") == key).Attribute("value");
 
         /// <summary>Posts a signed ApiTestInput; answers "code status message".</summary>
-        private string Check(string channel, string company, string mobile, string sign = null)
+        private string Check(string channel, string company, string mobile, string sign = null, bool form = false)
         {
             var input = new SortedDictionary<string, string>(StringComparer.Ordinal)
             {
@@ -98,7 +98,8 @@ namespace Backend.Tests
             var signed = string.Join("&", input.Select(p => p.Key + "=" + p.Value)) + "&key=" + Setting("key");
             input["sign"] = sign ?? string.Concat(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(signed)).Select(b => b.ToString("X2")));
             var content = new StringContent(JsonConvert.SerializeObject(input), Encoding.UTF8, "application/json");
-            var answer = JObject.Parse(host.Client.PostAsync(host.Url + "api/apitest/checkMchExist", content).Result.Content.ReadAsStringAsync().Result);
+            var answer = JObject.Parse(form ? ApiTestService.Post(host.Url + "api/apitest/checkMchExist", new Dictionary<string, string>(input))
+                : host.Client.PostAsync(host.Url + "api/apitest/checkMchExist", content).Result.Content.ReadAsStringAsync().Result);
             return answer["code"] + " " + answer["status"] + " " + answer["message"];
         }
 
@@ -116,6 +117,8 @@ namespace Backend.Tests
             Assert.Equal("0 1 商户名称已存在且使用中", Check(channel, company, "other"));
             Assert.Equal("0 2 手机号已存在且使用中", Check(channel, "other", mobile));
             Assert.Equal("10002 0 渠道号不存在", Check("other", "other", "other"));
+            var noBody = JObject.Parse(host.Client.PostAsync(host.Url + "api/apitest/checkMchExist", new StringContent("", Encoding.UTF8, "application/json")).Result.Content.ReadAsStringAsync().Result);
+            Assert.Equal((10000, "网络异常"), ((int)noBody["code"], (string)noBody["message"]));
         }
 
         [Fact]
@@ -159,6 +162,7 @@ namespace Backend.Tests
         {
             var fields = new Dictionary<string, string> { ["timestamp"] = "1", ["sign"] = "WRONG", ["channel_code"] = "c", ["company_name"] = "n", ["mobile"] = "m" };
             Assert.Equal(10001, (int)JObject.Parse(ApiTestService.Post(host.Url + "api/apitest/checkMchExist", fields))["code"]);
+            Assert.Equal("0 0 商户手机号都不存在", Check(Setting("channel_code"), "A&B=C+商户 " + Guid.NewGuid(), Guid.NewGuid().ToString(), form: true));
         }
     }
 

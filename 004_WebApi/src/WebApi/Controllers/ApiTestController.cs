@@ -81,7 +81,8 @@ namespace WebApi.Controllers
             catch(Exception ex)
             {
                 result.code = 10000;
-                result.message = ex.ToString();
+                result.message = "网络异常";
+                Utility.ApplicationContext.Log.Error("checkMchExist", ex);
 
             }
 

@@ -107,7 +107,7 @@ namespace WebApi.Service
             {
                 if (i > 0)
                     builder.Append("&");
-                builder.AppendFormat("{0}={1}", item.Key, item.Value);
+                builder.AppendFormat("{0}={1}", WebUtility.UrlEncode(item.Key), WebUtility.UrlEncode(item.Value));
                 i++;
             }
             byte[] data = Encoding.UTF8.GetBytes(builder.ToString());
