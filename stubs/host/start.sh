@@ -1,16 +1,16 @@
 #!/usr/bin/env bash
-# Stand-in for IIS: serves 004_WebApi with nginx in front of fastcgi-mono-server4 (both from Debian) on
+# Stand-in for IIS: serves WebApi with nginx in front of fastcgi-mono-server4 (both from Debian) on
 # 127.0.0.1:PORT (a free port when none is given). Builds the program when needed, creates its database
 # App_Data/WebApi.sqlite from Database/Schema.sql when missing, and stays in the foreground until killed.
 # Usage: bash stubs/host/start.sh [PORT]
 set -euo pipefail
 root=$(cd "$(dirname "$0")/../.." && pwd)
-app=$root/004_WebApi
+app=$root/WebApi
 free_port() { python3 -c 'import socket; s = socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])'; }
 port=${1:-$(free_port)}
 fcgi_port=$(free_port)
 
-if [ ! -f "$app/bin/WebApi.dll" ] || [ -n "$(find "$root"/00* "$root/stubs" -newer "$app/bin/WebApi.dll" \( -name '*.cs' -o -name '*.csproj' \) -print -quit)" ]; then
+if [ ! -f "$app/bin/WebApi.dll" ] || [ -n "$(find "$root/MallModel" "$root/MallService" "$root/MELLETORService" "$root/WebApi" "$root/stubs" -newer "$app/bin/WebApi.dll" \( -name '*.cs' -o -name '*.csproj' \) -print -quit)" ]; then
     dotnet build "$app/WebApi.csproj" -nologo -v q "-clp:ErrorsOnly;NoSummary" >&2
 fi
 mkdir -p "$app/App_Data"

@@ -80,7 +80,7 @@ namespace Backend.Tests
     [Collection("web")]
     public class WebApiTests
     {
-        private static readonly string App = Path.Combine(Database.Root, "004_WebApi");
+        private static readonly string App = Path.Combine(Database.Root, "WebApi");
         private readonly WebApiHost host;
 
         public WebApiTests(WebApiHost host) { this.host = host; }
