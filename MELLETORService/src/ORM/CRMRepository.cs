@@ -18,7 +18,7 @@ namespace CRM.ORM
         /// <summary>
         /// 分页列表，List 为当前页，Page 为总数据条数
         /// </summary>
-        public new ResultModel.ListResult<T> GetPagingList(Pagination page)
+        public ResultModel.ListResult<T> GetPagingList(Pagination page)
         {
             var result = base.GetPagingList(page);
             return new ResultModel.ListResult<T> { List = result.Data, Page = result.Page, Success = result.Success };
@@ -29,12 +29,12 @@ namespace CRM.ORM
             return GetList(new PetaPoco.Sql($"SELECT * FROM [{typeof(T).Name}]"));
         }
 
-        public new ResultModel.ItemResult<int> Insert(T model)
+        public ResultModel.ItemResult<int> Insert(T model)
         {
             return ToItemResult(base.Insert(model));
         }
 
-        public new ResultModel.ItemResult<int> Update(T model)
+        public ResultModel.ItemResult<int> Update(T model)
         {
             return ToItemResult(base.Update(model));
         }
