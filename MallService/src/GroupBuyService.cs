@@ -110,15 +110,15 @@ namespace Mall.Service
                         db.BeginTransaction();
                         // Insert returns the new key as an object; it is converted to int for each
                         // member.
-                        var orderID=db.Insert(groupBuy);
+                        var groupBuyID=db.Insert(groupBuy);
                         // A null member list throws here and aborts the transaction, so the group
                         // buy row is rolled back too.
-                        foreach (var item1 in groupBuyMembers)
+                        foreach (var member in groupBuyMembers)
                         {
                             // Any GroupBuyId already set on a member is overwritten with the new
                             // key.
-                            item1.GroupBuyId = Convert.ToInt32(orderID);
-                            db.Insert(item1);
+                            member.GroupBuyId = Convert.ToInt32(groupBuyID);
+                            db.Insert(member);
                         }
                        
                         db.CompleteTransaction();

@@ -48,12 +48,12 @@ namespace Mall.Service
                         var orderID=db.Insert(order);
                         // A null detail list throws, which aborts and rolls back the order insert
                         // as well.
-                        foreach (var item1 in orderDetail)
+                        foreach (var detail in orderDetail)
                         {
                             // Any OrderID already on a detail line is replaced by the new order's
                             // key.
-                            item1.OrderID = Convert.ToInt32(orderID);
-                            db.Insert(item1);
+                            detail.OrderID = Convert.ToInt32(orderID);
+                            db.Insert(detail);
                         }
                        
                         db.CompleteTransaction();

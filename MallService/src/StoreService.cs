@@ -199,11 +199,9 @@ namespace Mall.Service
                 {
                     // One decimal place for display, e.g. 4.25 shows as "4.3".
                     item.ShowEvaluationScore =item.EvaluationScore.ToString("F1");
-                    string shopStr = $@"select Color as TypeColor,Title as TypeTitle,y.* from New_PreferentialStrategy y
+                    string strategySql = $@"select Color as TypeColor,Title as TypeTitle,y.* from New_PreferentialStrategy y
                                                      left join New_PreferentialStrategyType ty on ty.ID=y.PreferentialStrategyType where y.Enable=1 and storeID={item.ID}";
-                    Sql shopQue = new Sql(shopStr);
-                     List< Show_PreferentialStrategy> shops = db.Fetch<Show_PreferentialStrategy>(shopQue);
-                    item.ShowPreferentialStrategyList = shops;
+                    item.ShowPreferentialStrategyList = db.Fetch<Show_PreferentialStrategy>(new Sql(strategySql));
                 }
                 result.Data = stores;
                 result.Success = true;
@@ -232,7 +230,7 @@ namespace Mall.Service
                 Sql sql = new Sql($@"SELECT PS.Name as Text,PST.Name,PST.Color 
                                     FROM New_PreferentialStrategy PS 
                                     INNER JOIN New_PreferentialStrategyType PST ON PS.PreferentialStrategyType=PST.ID
-                                    WHERE PS.StoreID=@0", id);;
+                                    WHERE PS.StoreID=@0", id);
                 // The offer query is built before this check but only run once the store exists.
                 if (result.Data == null)
                 {
