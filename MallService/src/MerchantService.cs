@@ -1,6 +1,7 @@
 using Base.Service;
 using Mall.IService;
 using Mall.Model;
+using Mall.Model.Enum;
 using System.Threading.Tasks;
 using Utility;
 using static Utility.ApplicationContext;
@@ -148,11 +149,8 @@ namespace Mall.Service
                         data.FacadeImg = model.FacadeImg;
                         data.InStoreEnvironmentoImg = model.InStoreEnvironmentoImg;
                         data.TrademarkImg = model.TrademarkImg;
-                        data.AuditStatus = 1;
+                        data.AuditStatus = (int)AuditStatusEnum.待完善;
                         data.Type = 0;
-                        data.FacadeImg = model.FacadeImg;
-                        data.InStoreEnvironmentoImg = model.InStoreEnvironmentoImg;
-                        data.TrademarkImg = model.TrademarkImg;
                         data.UpdateTime = System.DateTime.Now;
                         result = Update<New_Store>(data);
                     }
@@ -271,7 +269,7 @@ namespace Mall.Service
                     data.LegalOpeningBank = model.LegalOpeningBank;
                     data.LegalIdentityCard = model.LegalIdentityCard;
                     data.BankReservedMobileNumber = model.BankReservedMobileNumber;
-                    data.AuditStatus = 2;
+                    data.AuditStatus = (int)AuditStatusEnum.审核中;
                     result.Success = Update<New_Store>(data).Success;
                     result.Data = model.ID;
                     result.Message = result.Success ? "信息提交成功" : "信息提交失败";
