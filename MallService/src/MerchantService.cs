@@ -54,7 +54,7 @@ namespace Mall.Service
                 catch (System.Exception e)
                 {
                     result.Message = "网络异常";
-                    Log.Error("RegisterStep1", e);
+                    Log.Error("Register", e);
                 }
                 return result;
             });
@@ -87,7 +87,7 @@ namespace Mall.Service
                 catch (System.Exception e)
                 {
                     result.Message = "网络异常";
-                    Log.Error("SbumitStoreBaseInfo", e);
+                    Log.Error("Login", e);
                 }
                 return result;
             });
@@ -112,7 +112,7 @@ namespace Mall.Service
                 catch (System.Exception e)
                 {
                     result.Message = "网络异常";
-                    Log.Error("SubmitStoreCertification", e);
+                    Log.Error("GetStoreList", e);
                 }
                 return result;
             });
@@ -161,7 +161,7 @@ namespace Mall.Service
                 catch (System.Exception e)
                 {
                     result.Message = "网络异常";
-                    Log.Error("SbumitStoreBaseInfo", e);
+                    Log.Error("SubmitStoreBaseInfo", e);
                 }
                 return result;
             });
@@ -213,7 +213,7 @@ namespace Mall.Service
                     {
                         db.AbortTransaction();
                         result.Message = "网络异常";
-                        Log.Error("SbumitStoreQualification", e);
+                        Log.Error("SubmitStoreQualification", e);
                     }
                     finally
                     {
@@ -250,7 +250,7 @@ namespace Mall.Service
                 catch (System.Exception e)
                 {
                     result.Message = "网络异常";
-                    Log.Error("SbumitStoreAccountBaseInfo", e);
+                    Log.Error("SubmitStoreAccountBaseInfo", e);
                 }
                 return result;
             });

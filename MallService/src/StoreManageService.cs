@@ -47,7 +47,7 @@ namespace Mall.Service
                     // Any failure leaves Success false and returns a generic message. The
                     // exception is only logged.
                     result.Message = "网络异常";
-                    Utility.ApplicationContext.Log.Error("StoreLegalService", ex);
+                    Utility.ApplicationContext.Log.Error("StoreManageService", ex);
                 }
                 return result;
             });

@@ -51,7 +51,7 @@ namespace Mall.Service
                 catch (Exception e)
                 {
                     result.Message = "网络异常";
-                    ApplicationContext.Log.Error("SbumitStoreBaseInfo", e);
+                    ApplicationContext.Log.Error("GetAsync", e);
                 }
 
                 return result;

@@ -78,7 +78,7 @@ namespace Mall.Service
                 catch (Exception ex)
                 {
                     result.Message = "网络异常";
-                    ApplicationContext.Log.Error("UserRegister", ex);
+                    ApplicationContext.Log.Error("Login", ex);
                 }
 
                 return result;
@@ -327,7 +327,7 @@ namespace Mall.Service
                 catch (Exception ex)
                 {
                     result.Message = "网络异常";
-                    ApplicationContext.Log.Error("GetUserCoupon", ex);
+                    ApplicationContext.Log.Error("GetUserAddress", ex);
                 }
                 return result;
             });
@@ -359,7 +359,7 @@ namespace Mall.Service
                 catch (Exception ex)
                 {
                     result.Message = "网络异常";
-                    ApplicationContext.Log.Error("GetUserCoupon", ex);
+                    ApplicationContext.Log.Error("GetUserAddressItem", ex);
                 }
 
                 return result;
@@ -512,7 +512,7 @@ namespace Mall.Service
                 catch (Exception ex)
                 {
                     result.Message = "网络异常";
-                    ApplicationContext.Log.Error("GetShoppingCart", ex);
+                    ApplicationContext.Log.Error("GetGoodsCollection", ex);
                 }
 
                 return result;
