@@ -38,9 +38,7 @@ namespace MELLETOR.Service
                 sql.Select("*").From("New_PageViews").Where("Ip=@0 and Address=@1 and datediff(dd,CreateTime,GETDATE())=0",Ip,Address);
 
                 // No match yields an empty list, not null, so callers can test Count.
-                List<New_PageViews> model = base.GetList<New_PageViews>(sql);
-
-                ReturnResult.List = model;
+                ReturnResult.List = base.GetList<New_PageViews>(sql);
             }
             catch (Exception)
             {
@@ -64,9 +62,7 @@ namespace MELLETOR.Service
                 // large list.
                 sql.Select("*").From("New_PageViews").Where("Site=@0", sitID);
 
-                List<New_PageViews> model = base.GetList<New_PageViews>(sql);
-
-                ReturnResult.List = model;
+                ReturnResult.List = base.GetList<New_PageViews>(sql);
             }
             catch (Exception)
             {

@@ -285,9 +285,8 @@ namespace Mall.Service
                     }
                     else
                     {
-                        var id = Update(userAddress);
                         result.Message = "修改成功";
-                        result.Success = id.Success;
+                        result.Success = Update(userAddress).Success;
                     }
                 }
                 catch (Exception ex)

@@ -43,12 +43,10 @@ namespace WebApi.Service
 
         private static string ConvertJsonDataToDataString(Match m)
         {
-            string result = string.Empty;
             DateTime dt = new DateTime(1970, 1, 1);
             dt = dt.AddMilliseconds(long.Parse(m.Groups[1].Value));
             dt = dt.ToLocalTime();
-            result = dt.ToString("yyyy-MM-dd HH:mm:ss");
-            return result;
+            return dt.ToString("yyyy-MM-dd HH:mm:ss");
         }
         #endregion
 
@@ -67,13 +65,11 @@ namespace WebApi.Service
             using (MemoryStream stream = new MemoryStream(Encoding.Unicode.GetBytes(json)))
             {
                 DataContractJsonSerializer ser = new DataContractJsonSerializer(typeof(T));
-                T obj = (T)ser.ReadObject(stream);
-                return obj;
+                return (T)ser.ReadObject(stream);
             }
         }
         private static string ConvertDateStringToJsonDate(Match m)
         {
-            string result = string.Empty;
             DateTime dt = DateTime.Parse(m.Groups[0].Value);
 
 
@@ -81,8 +77,7 @@ namespace WebApi.Service
             dt = dt.ToUniversalTime();
 
             TimeSpan ts = dt - DateTime.Parse("1970-01-01");
-            result = string.Format("\\/Date({0}+0800)\\/", ts.TotalMilliseconds);
-            return result;
+            return string.Format("\\/Date({0}+0800)\\/", ts.TotalMilliseconds);
         }
 
 
@@ -95,7 +90,6 @@ namespace WebApi.Service
 
         public static string Post(string url, Dictionary<string, string> dic)
         {
-            string result = "";
             HttpWebRequest req = (HttpWebRequest)HttpWebRequest.Create(url);
             req.Method = "POST";
             req.ContentType = "application/x-www-form-urlencoded";
@@ -124,9 +118,8 @@ namespace WebApi.Service
             Stream stream = resp.GetResponseStream();
             using (StreamReader reader = new StreamReader(stream, Encoding.UTF8))
             {
-                result = reader.ReadToEnd();
+                return reader.ReadToEnd();
             }
-            return result;
         }
 
         #endregion
@@ -181,9 +174,7 @@ namespace WebApi.Service
                 query.Append(key + "=" + value + "&");
 
             }
-            string sb = query.ToString().Substring(0, query.ToString().Length - 1);
-
-            return sb;
+            return query.ToString().Substring(0, query.ToString().Length - 1);
 
         }
 
@@ -247,9 +238,7 @@ namespace WebApi.Service
         /// <returns></returns>
         public static DateTime ToDateTime(double d)
         {
-            DateTime dt = DateTime.MinValue;
-            dt = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddMilliseconds(d);
-            return dt;
+            return TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddMilliseconds(d);
         }
 
 
