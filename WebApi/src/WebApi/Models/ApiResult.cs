@@ -41,7 +41,7 @@ namespace WebApi.Models
         {
             get
             {
-                return DateTimeToStamp(DateTime.Now).ToString();
+                return DateTimeToStamp(DateTime.Now);
             }
 
         }
